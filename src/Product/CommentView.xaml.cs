@@ -1,0 +1,20 @@
+using System.Windows;
+using System.Windows.Controls;
+
+using Kies.Plugin.ReadersHub.ObjectModel.Product;
+using Pado.UI.Controls;
+
+namespace Kies.Plugin.ReadersHub.View.Product
+{
+    public partial class CommentView : UserControl
+    {
+        /// <summary>
+        /// Comment list view whose code-behind only loads its XAML.
+        /// </summary>
+        public CommentView()
+        {
+            InitializeComponent();
+        }
+
+    }
+}
