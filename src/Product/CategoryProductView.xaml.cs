@@ -4,13 +4,10 @@ using System.Windows.Controls;
 
 using Pado.Locale;
 using Pado.UI;
-using Pado.UI.Controls;
-using Pado.UI.Controls.Notify;
 
 using Kies.UI.Util;
 using Kies.MVVM;
 
-using Kies.Plugin.ReadersHub.ViewModel.Product;
 
 namespace Kies.Plugin.ReadersHub.View.Product
 {

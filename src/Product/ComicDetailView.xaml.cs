@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 
 using Pado.UI;
-using Pado.UI.Controls;
 using Kies.UI.Util;
 
 namespace Kies.Plugin.ReadersHub.View.Product

@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 
-using Kies.Plugin.ReadersHub.ObjectModel.Product;
-using Pado.UI.Controls;
 
 namespace Kies.Plugin.ReadersHub.View.Product
 {

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Pado.UI;
-using Pado.UI.Controls;
 using Kies.UI.Util;
 
 namespace Kies.Plugin.ReadersHub.View.Product

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Pado.UI;
 using Kies.UI.Util;
-using Kies.Plugin.ReadersHub.View.Common;
 
 
 namespace Kies.Plugin.ReadersHub.View.Product
