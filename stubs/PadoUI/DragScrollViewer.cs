@@ -13,10 +13,14 @@ namespace Pado.UI
 
         protected override void OnMouseLeftButtonDown(MouseButtonEventArgs e)
         {
+            // A press that a scroll bar has taken is left to it.
+            if (!e.Handled)
+            {
+                dragStart = e.GetPosition(this);
+                offsetAtStart = new Point(HorizontalOffset, VerticalOffset);
+                CaptureMouse();
+            }
             base.OnMouseLeftButtonDown(e);
-            dragStart = e.GetPosition(this);
-            offsetAtStart = new Point(HorizontalOffset, VerticalOffset);
-            CaptureMouse();
         }
 
         protected override void OnMouseMove(MouseEventArgs e)
