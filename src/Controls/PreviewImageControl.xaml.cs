@@ -150,7 +150,7 @@ namespace Kies.Plugin.ReadersHub.View.Controls
             // -1 is the no-page index, so nothing is loaded for it.
             if (index < 0) return;
 
-            if (this.ImageList != null && this.ImageList.Count >= index)
+            if (this.ImageList != null && this.ImageList.Count > index)
             {
                 BitmapImage bitmap = new BitmapImage();
                 bitmap.DownloadCompleted += new EventHandler(bitmap_DownloadCompleted);
@@ -512,6 +512,10 @@ namespace Kies.Plugin.ReadersHub.View.Controls
             {
                 ret = 1 / ret;
             }
+            else
+            {
+                ret = 1;
+            }
 
             return ret;
         }
@@ -549,6 +553,7 @@ namespace Kies.Plugin.ReadersHub.View.Controls
             if (pClass == null) return;
 
             int totalCount = 0;
+            pClass.ImageList.Clear();
             // Each item is cast to string, so a non-string entry throws.
             foreach (string item in pClass.ItemsSource)
             {
