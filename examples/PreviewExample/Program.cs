@@ -15,12 +15,13 @@ namespace PreviewExample
         [STAThread]
         public static void Main(string[] args)
         {
+            var app = new Application();
             var preview = new PreviewImageControl();
             // The page index has to be set before the pages, or no page is shown.
             preview.CurrentPageIndex = 0;
             preview.ItemsSource = args.Select(Path.GetFullPath).ToList();
 
-            new Application().Run(new Window { Title = "Preview", Width = 1000, Height = 900, Content = preview });
+            app.Run(new Window { Title = "Preview", Width = 1000, Height = 900, Content = preview });
         }
     }
 }
