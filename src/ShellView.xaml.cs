@@ -31,7 +31,7 @@ namespace Kies.Plugin.ReadersHub.View
 
         /// <summary>
         /// Popups lock both lower layers, the content area and the full-frame layer; hiding them
-        /// re-enables both.
+        /// re-enables the full-frame layer, and the content area unless that layer still covers it.
         /// </summary>
         private void ui_itcPopupArea_IsVisibleChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
@@ -42,7 +42,7 @@ namespace Kies.Plugin.ReadersHub.View
             }
             else
             {
-                this.ui_dpnContentArea.IsEnabled = true;
+                this.ui_dpnContentArea.IsEnabled = ui_itcFullFrameLayerArea.Visibility != Visibility.Visible;
                 this.ui_itcFullFrameLayerArea.IsEnabled = true;
             }
         }

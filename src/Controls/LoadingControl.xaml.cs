@@ -74,7 +74,7 @@ namespace Kies.Plugin.ReadersHub.View.Controls
             var evt_handler = LoadingComleted;
             if (evt_handler != null)
             {
-                evt_handler(LoadingComleted, new EventArgs());
+                evt_handler(this, new EventArgs());
             }
         }
     }

@@ -166,13 +166,14 @@ namespace Kies.Plugin.ReadersHub.View.Controls
                 this.ui_imgPreview.Source = bitmap;
 
                 // A bitmap that is no longer downloading when EndInit returns raises no completion
-                // event, so handlers are detached and input is restored here instead of in the
-                // callbacks.
+                // event, so handlers are detached and status and input are restored here instead of
+                // in the callbacks.
                 if (bitmap.IsDownloading == false)
                 {
                     bitmap.DownloadCompleted -= new EventHandler(bitmap_DownloadCompleted);
                     bitmap.DownloadFailed -= new EventHandler<ExceptionEventArgs>(bitmap_DownloadFailed);
                     bitmap.DecodeFailed -= new EventHandler<ExceptionEventArgs>(bitmap_DecodeFailed);
+                    this.ChangeImageDownloadStatus(ImageDownloadStatus.Success);
                     this.IsLoading  = false;
                     this.IsEnabled  = true;
                     this.Focusable  = true;
@@ -181,7 +182,10 @@ namespace Kies.Plugin.ReadersHub.View.Controls
                 else
                 {
                     // Input stays disabled until DownloadCompleted, DownloadFailed, DecodeFailed
-                    // or the timeout tick turns it back on.
+                    // or the timeout tick turns it back on. The timer runs from here, so a download
+                    // that stalls before its first progress event times out too.
+                    _timeoutTimer.Stop();
+                    _timeoutTimer.Start();
                     this.IsLoading  = true;
                     this.IsEnabled = false;
                 }
@@ -201,6 +205,7 @@ namespace Kies.Plugin.ReadersHub.View.Controls
 
         void bitmap_DecodeFailed(object sender, ExceptionEventArgs e)
         {
+            _timeoutTimer.Stop();
             this.ChangeImageDownloadStatus(ImageDownloadStatus.Fail);
 
             (sender as BitmapImage).DownloadCompleted -= new EventHandler(bitmap_DownloadCompleted);
@@ -214,6 +219,7 @@ namespace Kies.Plugin.ReadersHub.View.Controls
 
         void bitmap_DownloadFailed(object sender, ExceptionEventArgs e)
         {
+            _timeoutTimer.Stop();
             this.ChangeImageDownloadStatus(ImageDownloadStatus.Fail);
 
             (sender as BitmapImage).DownloadCompleted -= new EventHandler(bitmap_DownloadCompleted);
@@ -227,6 +233,7 @@ namespace Kies.Plugin.ReadersHub.View.Controls
 
         void bitmap_DownloadCompleted(object sender, EventArgs e)
         {
+            _timeoutTimer.Stop();
             this.ChangeImageDownloadStatus(ImageDownloadStatus.Success);
 
             (sender as BitmapImage).DownloadCompleted -= new EventHandler(bitmap_DownloadCompleted);
@@ -726,7 +733,7 @@ namespace Kies.Plugin.ReadersHub.View.Controls
                 //
                 // 현재 Index가 0이면 이전 버튼을 표시하지 않는다
                 //
-                if (CurrentPageIndex == 0)
+                if (CurrentPageIndex <= 0)
                 {
                     return false;
                 }

@@ -261,6 +261,8 @@ namespace Kies.Plugin.ReadersHub.View.Member
                 {
                     headerCheckBox.IsChecked = true;
                 }
+                // A header that was already ticked raises no Checked, so nothing else clears it.
+                isAllSelect = false;
             }
         }
 

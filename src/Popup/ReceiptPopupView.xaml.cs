@@ -18,8 +18,7 @@ namespace Kies.Plugin.ReadersHub.View.Popup
 
         private void ui_btnPrint_Click(object sender, RoutedEventArgs e)
         {
-            // Any exception while printing is caught and only written to the console, so the user
-            // sees no message.
+            // Any exception while printing is caught, written to the console and shown to the user.
             try
             {
                 PrintDialog printDialog = new PrintDialog();
@@ -62,9 +61,10 @@ namespace Kies.Plugin.ReadersHub.View.Popup
                     printDialog.PrintVisual(printGrid, Pado.Locale.Res.RH_0111);
                 }
             }
-            catch
+            catch (Exception ex)
             {
                 Console.WriteLine("\n[RH]ReceiptPopup View Error.");
+                MessageBox.Show(ex.Message);
             }
         }
     }

@@ -41,9 +41,9 @@ namespace Kies.Plugin.ReadersHub.View.Popup
         {
             // SelectionChanged set the box itself, so the selection must not be rebuilt here.
             if (CurrentCheckStatus == CheckStatus.External) return;
-            CurrentCheckStatus = CheckStatus.AllCheck;
             if (ui_lbxList == null) return;
             if (ui_lbxList.Items.Count == 0) return;
+            CurrentCheckStatus = CheckStatus.AllCheck;
 
             // Both counters rise together, so the box stays checked only if at least one item was
             // selected and nothing outside this pass remains selected.
@@ -106,9 +106,9 @@ namespace Kies.Plugin.ReadersHub.View.Popup
         private void ChbAllSelection_Unchecked(object sender, RoutedEventArgs e)
         {
             if (CurrentCheckStatus == CheckStatus.External) return;
-            CurrentCheckStatus = CheckStatus.AllUnCheck;
             if (ui_lbxList == null) return;
             if (ui_lbxList.Items.Count == 0) return;
+            CurrentCheckStatus = CheckStatus.AllUnCheck;
 
             ui_lbxList.UnselectAll();
             ui_btnSelectedPurchase.IsEnabled = false;
@@ -183,6 +183,7 @@ namespace Kies.Plugin.ReadersHub.View.Popup
                 {
                     ListBoxItem lbxItem = this.ui_lbxList.ItemContainerGenerator.ContainerFromItem(item) as ListBoxItem;
                     CheckBox chkButton = VisualTreeSearch.GetDescendantByType(lbxItem, typeof(CheckBox)) as CheckBox;
+                    if (chkButton == null) continue;
                     if (chkButton.Visibility == Visibility.Visible)
                     {
                         count1++;
@@ -205,6 +206,7 @@ namespace Kies.Plugin.ReadersHub.View.Popup
                 {
                     ListBoxItem lbxItem = this.ui_lbxList.ItemContainerGenerator.ContainerFromItem(item) as ListBoxItem;
                     CheckBox chkButton = VisualTreeSearch.GetDescendantByType(lbxItem, typeof(CheckBox)) as CheckBox;
+                    if (chkButton == null) continue;
                     if (chkButton.Visibility == Visibility.Visible && lbxItem.IsSelected == true)
                     {
                         count++;
@@ -250,6 +252,7 @@ namespace Kies.Plugin.ReadersHub.View.Popup
                                 {
                                     ListBoxItem lbxItem1 = ui_lbxList.ItemContainerGenerator.ContainerFromItem(item1) as ListBoxItem;
                                     CheckBox chkButton1 = VisualTreeSearch.GetDescendantByType(lbxItem1, typeof(CheckBox)) as CheckBox;
+                                    if (chkButton1 == null) continue;
 
                                     if (item1 == item)
                                     {
