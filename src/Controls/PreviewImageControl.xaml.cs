@@ -26,7 +26,7 @@ namespace Kies.Plugin.ReadersHub.View.Controls
         {
             InitializeComponent();
            
-            IsVisibleChanged += new DependencyPropertyChangedEventHandler(PreviewLayerView_IsVisibleChanged);
+            IsVisibleChanged += new DependencyPropertyChangedEventHandler(PreviewImageControl_IsVisibleChanged);
             Loaded += new RoutedEventHandler(PreviewImageControl_Loaded);
             Unloaded += new RoutedEventHandler(PreviewImageControl_Unloaded);
             PreviewMouseLeftButtonDown += new MouseButtonEventHandler(PreviewImageControl_PreviewMouseLeftButtonDown);
@@ -130,7 +130,7 @@ namespace Kies.Plugin.ReadersHub.View.Controls
         #endregion
 
         #region Events Handler
-        private void PreviewLayerView_IsVisibleChanged(object sender, DependencyPropertyChangedEventArgs e)
+        private void PreviewImageControl_IsVisibleChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
             // Only the transform is reset. The slider keeps its value, so the next zoom step or
             // slider move starts from that value again.
@@ -555,39 +555,39 @@ namespace Kies.Plugin.ReadersHub.View.Controls
         {
             if (e.NewValue == null) return;
 
-            PreviewImageControl pClass = d as PreviewImageControl;
+            PreviewImageControl control = d as PreviewImageControl;
 
-            if (pClass == null) return;
+            if (control == null) return;
 
             int totalCount = 0;
-            pClass.ImageList.Clear();
+            control.ImageList.Clear();
             // Each item is cast to string, so a non-string entry throws.
-            foreach (string item in pClass.ItemsSource)
+            foreach (string item in control.ItemsSource)
             {
                 totalCount++;
-                pClass.ImageList.Add(item);
+                control.ImageList.Add(item);
             }
 
             // An empty source resets the control to its no-pages state.
             if (totalCount == 0)
             {
-                pClass.InitializeValues();
+                control.InitializeValues();
             }
             else
             {
-                pClass.TotalPageCount = totalCount;
+                control.TotalPageCount = totalCount;
                 // If no page index has been set yet, the index is still -1 and no image is loaded
                 // here. CurrentPageIndex has to arrive before ItemsSource for the first page to
                 // show.
-                pClass.SetImageOfIndex(pClass.CurrentPageIndex);
-                pClass.CheckButtonEnable(pClass.CurrentPageIndex);
+                control.SetImageOfIndex(control.CurrentPageIndex);
+                control.CheckButtonEnable(control.CurrentPageIndex);
             }
 
             // Paging controls appear only for two or more pages. InitializeValues hides them
             // again.
             if (totalCount > 1)
             {
-                pClass.ui_spnPreNextController.Visibility = Visibility.Visible;
+                control.ui_spnPreNextController.Visibility = Visibility.Visible;
             }
         }
 
@@ -616,11 +616,11 @@ namespace Kies.Plugin.ReadersHub.View.Controls
                 index = 0;
             }
 
-            PreviewImageControl pClass = d as PreviewImageControl;
+            PreviewImageControl control = d as PreviewImageControl;
             // Writes only the field and the page label through the CLR setter. No image is loaded
             // and button states are not updated here. Prev and Next never write the dependency
             // property either, so a binding to it does not see page turns.
-            pClass.CurrentPageIndex = index;
+            control.CurrentPageIndex = index;
         }
 
         /// <summary>
