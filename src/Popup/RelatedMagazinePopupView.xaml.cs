@@ -21,9 +21,9 @@ namespace Kies.Plugin.ReadersHub.View.Popup
         /// </summary>
         private void LoadingControl_LoadingComleted(object sender, EventArgs e)
         {
-            if (VisualTreeSearch.GetDescendantByType(ui_lbxList, typeof(ExternalScrollViewer)) is ExternalScrollViewer list)
+            if (VisualTreeSearch.GetDescendantByType(ui_lbxList, typeof(ExternalScrollViewer)) is ExternalScrollViewer scrollViewer)
             {
-                list.ScrollToHome();
+                scrollViewer.ScrollToHome();
             }
         }
     }

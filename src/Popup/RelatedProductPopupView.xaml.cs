@@ -47,7 +47,7 @@ namespace Kies.Plugin.ReadersHub.View.Popup
 
             // Both counters rise together, so the box stays checked only if at least one item was
             // selected and nothing outside this pass remains selected.
-            int count1 = 0, count2 = 0;
+            int visibleCount = 0, selectedCount = 0;
             foreach (object item in ui_lbxList.Items)
             {
                 ListBoxItem lbxItem = ui_lbxList.ItemContainerGenerator.ContainerFromItem(item) as ListBoxItem;
@@ -57,8 +57,8 @@ namespace Kies.Plugin.ReadersHub.View.Popup
                     if (chkButton != null && chkButton.Visibility == Visibility.Visible)
                     {
                         ui_lbxList.SelectedItems.Add(item);
-                        count2++;
-                        count1++;
+                        selectedCount++;
+                        visibleCount++;
                     }
                     else
                     {
@@ -83,9 +83,9 @@ namespace Kies.Plugin.ReadersHub.View.Popup
                 else if (ui_lbxList.SelectedItems.Count == 1){ SetSingleItemContextMenu(); }
             }
 
-            if (count2 == ui_lbxList.SelectedItems.Count)
+            if (selectedCount == ui_lbxList.SelectedItems.Count)
             {
-                if (count1 > 0)
+                if (visibleCount > 0)
                 {
                     ui_chkAllSelection.IsChecked = true;
                 }
@@ -157,16 +157,13 @@ namespace Kies.Plugin.ReadersHub.View.Popup
                 }
             }
 
-
+            if (sender is FrameworkElement ele)
             {
-                if (sender is FrameworkElement ele)
+                if (list.Count > 0 && ele.Tag != null)
                 {
-                    if (ele != null && list.Count > 0 && ele.Tag != null)
+                    if (ele.Tag is System.Windows.Input.ICommand cmd)
                     {
-                        if (ele.Tag is System.Windows.Input.ICommand cmd)
-                        {
-                            cmd.Execute(list);
-                        }
+                        cmd.Execute(list);
                     }
                 }
             }
@@ -178,7 +175,7 @@ namespace Kies.Plugin.ReadersHub.View.Popup
             // now selected. Once that holds, normal handling resumes.
             if (CurrentCheckStatus == CheckStatus.AllCheck)
             {
-                int count1 = 0, count2 = 0;
+                int visibleCount = 0, selectedCount = 0;
                 foreach (object item in this.ui_lbxList.Items)
                 {
                     ListBoxItem lbxItem = this.ui_lbxList.ItemContainerGenerator.ContainerFromItem(item) as ListBoxItem;
@@ -186,15 +183,15 @@ namespace Kies.Plugin.ReadersHub.View.Popup
                     if (chkButton == null) continue;
                     if (chkButton.Visibility == Visibility.Visible)
                     {
-                        count1++;
+                        visibleCount++;
                     }
                     if (chkButton.Visibility == Visibility.Visible && lbxItem.IsSelected == true)
                     {
-                        count2++;
+                        selectedCount++;
                     }
                 }
 
-                if (count1 == count2)
+                if (visibleCount == selectedCount)
                 {
                     CurrentCheckStatus = CheckStatus.None;
                 }
@@ -232,7 +229,7 @@ namespace Kies.Plugin.ReadersHub.View.Popup
                     return;
                 }
 
-                int selectedCount = 0;
+                int checkableCount = 0;
                 // Only the first added item decides how the selection is adjusted.
                 if (e.AddedItems.Count > 0)
                 {
@@ -244,31 +241,31 @@ namespace Kies.Plugin.ReadersHub.View.Popup
                         if (chkButton != null)
                         {
                             // Checkable items can be selected together, but never mixed with items
-                            // whose checkbox is hidden. selectedCount counts every checkable item
+                            // whose checkbox is hidden. checkableCount counts every checkable item
                             // in the list, whether selected or not.
                             if (chkButton.Visibility == Visibility.Visible)
                             {
-                                foreach (object item1 in ui_lbxList.Items)
+                                foreach (object listItem in ui_lbxList.Items)
                                 {
-                                    ListBoxItem lbxItem1 = ui_lbxList.ItemContainerGenerator.ContainerFromItem(item1) as ListBoxItem;
-                                    CheckBox chkButton1 = VisualTreeSearch.GetDescendantByType(lbxItem1, typeof(CheckBox)) as CheckBox;
-                                    if (chkButton1 == null) continue;
+                                    ListBoxItem listLbxItem = ui_lbxList.ItemContainerGenerator.ContainerFromItem(listItem) as ListBoxItem;
+                                    CheckBox listChkButton = VisualTreeSearch.GetDescendantByType(listLbxItem, typeof(CheckBox)) as CheckBox;
+                                    if (listChkButton == null) continue;
 
-                                    if (item1 == item)
+                                    if (listItem == item)
                                     {
-                                        ui_lbxList.SelectedItems.Add(item1);
+                                        ui_lbxList.SelectedItems.Add(listItem);
                                     }
                                     else
                                     {
-                                        if (chkButton1.Visibility != Visibility.Visible)
+                                        if (listChkButton.Visibility != Visibility.Visible)
                                         {
-                                            ui_lbxList.SelectedItems.Remove(item1);
+                                            ui_lbxList.SelectedItems.Remove(listItem);
                                         }
                                     }
 
-                                    if (chkButton1.Visibility == Visibility.Visible)
+                                    if (listChkButton.Visibility == Visibility.Visible)
                                     {
-                                        selectedCount++;
+                                        checkableCount++;
                                     }
                                 }
 
@@ -276,11 +273,11 @@ namespace Kies.Plugin.ReadersHub.View.Popup
                             else
                             {
                                 // An item without a visible checkbox becomes the only selection.
-                                foreach (object item1 in ui_lbxList.Items)
+                                foreach (object listItem in ui_lbxList.Items)
                                 {
-                                    if (item1 != item)
+                                    if (listItem != item)
                                     {
-                                        ui_lbxList.SelectedItems.Remove(item1);
+                                        ui_lbxList.SelectedItems.Remove(listItem);
                                     }
                                 }
                             }
@@ -310,9 +307,9 @@ namespace Kies.Plugin.ReadersHub.View.Popup
                 // Select-all is checked when the selection count equals the number of checkable
                 // items. For example, 3 checkable items with 3 selected gives checked, and 3 with
                 // 2 selected gives unchecked.
-                if (selectedCount == ui_lbxList.SelectedItems.Count)
+                if (checkableCount == ui_lbxList.SelectedItems.Count)
                 {
-                    if (selectedCount > 0)
+                    if (checkableCount > 0)
                     {
                         if (ui_chkAllSelection.IsChecked == false)
                         {
@@ -428,9 +425,9 @@ namespace Kies.Plugin.ReadersHub.View.Popup
 
         private void LoadingControl_LoadingComleted(object sender, EventArgs e)
         {
-            if (VisualTreeSearch.GetDescendantByType(ui_lbxList, typeof(ExternalScrollViewer)) as ExternalScrollViewer is ExternalScrollViewer list)
+            if (VisualTreeSearch.GetDescendantByType(ui_lbxList, typeof(ExternalScrollViewer)) is ExternalScrollViewer scrollViewer)
             {
-                list.ScrollToHome();
+                scrollViewer.ScrollToHome();
             }
         }
 
