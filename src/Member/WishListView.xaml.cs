@@ -91,8 +91,8 @@ namespace Kies.Plugin.ReadersHub.View.Member
 
             // Both counters rise together below, so after the loop each equals the number of items
             // with a visible checkbox.
-            int selectedItemIndex = 0;
-            int item = 0;
+            int checkedCount = 0;
+            int checkBoxCount = 0;
 
             //모든 ListBoxItem에 대한 처리
             foreach (object obj in ui_lbxList.Items)
@@ -111,8 +111,8 @@ namespace Kies.Plugin.ReadersHub.View.Member
                     {
                         chk.IsChecked = true;
                         lbxItem.IsSelected = true;
-                        item++;
-                        selectedItemIndex++;
+                        checkBoxCount++;
+                        checkedCount++;
                     }
                     else
                     {
@@ -125,12 +125,12 @@ namespace Kies.Plugin.ReadersHub.View.Member
             }
 
             //CheckBox가 체크된 Item의 갯수가 0이면 선물하기/구매하기/삭제하기 버튼 비활성화 처리
-            if (item == 0)
+            if (checkBoxCount == 0)
             {
                 ui_btnSelectedPurchase.IsEnabled = false;
                 ui_btnSelectedDelete.IsEnabled = false;
             }
-            else if (selectedItemIndex > 0)
+            else if (checkedCount > 0)
             {
                 ui_btnSelectedPurchase.IsEnabled = true;
                 ui_btnSelectedDelete.IsEnabled = true;
@@ -140,7 +140,7 @@ namespace Kies.Plugin.ReadersHub.View.Member
 
             //1개만 선택된 상태이면
             //혼자 선물하기는 불가능하므로
-            if (selectedItemIndex == 1)
+            if (checkedCount == 1)
             {
                 // SelectedPurchase_Click also executes only for two or more items. With one item
                 // checked, delete stays enabled and purchase does not.
@@ -148,10 +148,10 @@ namespace Kies.Plugin.ReadersHub.View.Member
             }
 
             //Item of selected
-            Tag = selectedItemIndex;
+            Tag = checkedCount;
 
             //Item of visible CheckBox
-            ui_btnPurchaseMode.Tag = item;
+            ui_btnPurchaseMode.Tag = checkBoxCount;
         }
 
         /// <summary>
@@ -193,7 +193,7 @@ namespace Kies.Plugin.ReadersHub.View.Member
             }
 
             //Item이 체크된 갯수
-            int selectedItemIndex = 0;
+            int checkedCount = 0;
 
             // Recounts from every container instead of using sender, so the ListBox selection
             // mirrors the checkboxes.
@@ -210,7 +210,7 @@ namespace Kies.Plugin.ReadersHub.View.Member
                         if (chkTemp.IsChecked == true)
                         {
                             lbxItem.IsSelected = true;
-                            selectedItemIndex++;
+                            checkedCount++;
                         }
                         else
                         {
@@ -225,7 +225,7 @@ namespace Kies.Plugin.ReadersHub.View.Member
             }
 
             //모든 ListBox Item이 체크되어 있음
-            if (ui_lbxList.Items.Count == selectedItemIndex)
+            if (ui_lbxList.Items.Count == checkedCount)
             {
                 //전체 선택 체크박스가 Unchecked 상태일 경우
                 if (ui_chbAllSelection.IsChecked == false || ui_chbAllSelection.IsChecked == null)
@@ -239,7 +239,7 @@ namespace Kies.Plugin.ReadersHub.View.Member
                 }
             }
 
-            if (selectedItemIndex > 0)
+            if (checkedCount > 0)
             {
                 ui_btnSelectedPurchase.IsEnabled = true;
                 ui_btnSelectedDelete.IsEnabled = true;
@@ -252,13 +252,13 @@ namespace Kies.Plugin.ReadersHub.View.Member
 
             //1개만 선택된 상태이면
             //혼자 선물하기는 불가능하므로
-            if (selectedItemIndex == 1)
+            if (checkedCount == 1)
             {
                 ui_btnSelectedPurchase.IsEnabled = false;
             }
 
             // Tag holds the checked-item count. Every handler that recounts keeps it up to date.
-            Tag = selectedItemIndex;
+            Tag = checkedCount;
         }
 
         /// <summary>
@@ -283,7 +283,7 @@ namespace Kies.Plugin.ReadersHub.View.Member
                 return;
             }
 
-            int item = 0;
+            int checkedCount = 0;
 
             foreach (object obj in ui_lbxList.Items)
             {
@@ -297,7 +297,7 @@ namespace Kies.Plugin.ReadersHub.View.Member
                     {
                         if (chkTemp.IsChecked == true)
                         {
-                            item = item + 1;
+                            checkedCount = checkedCount + 1;
                         }
                     }
 
@@ -312,7 +312,7 @@ namespace Kies.Plugin.ReadersHub.View.Member
 
             // The count is compared with Items.Count, so an item without a container or a visible
             // checkbox also clears the all-select box.
-            if (ui_lbxList.Items.Count != item)
+            if (ui_lbxList.Items.Count != checkedCount)
             {
                 //전체 선택 체크박스가 Checked 상태일 경우
                 if (ui_chbAllSelection.IsChecked == true || ui_chbAllSelection.IsChecked == null)
@@ -326,7 +326,7 @@ namespace Kies.Plugin.ReadersHub.View.Member
                 }
             }
 
-            if (item > 0)
+            if (checkedCount > 0)
             {
                 ui_btnSelectedPurchase.IsEnabled = true;
                 ui_btnSelectedDelete.IsEnabled = true;
@@ -337,12 +337,12 @@ namespace Kies.Plugin.ReadersHub.View.Member
                 ui_btnSelectedDelete.IsEnabled = false;
             }
 
-            if (item == 1)
+            if (checkedCount == 1)
             {
                 ui_btnSelectedPurchase.IsEnabled = false;
             }
 
-            Tag = item;
+            Tag = checkedCount;
         }
 
         //View Mode RadioButton Click Event
@@ -479,9 +479,9 @@ namespace Kies.Plugin.ReadersHub.View.Member
             }
 
             //Item이 체크된 갯수
-            int selectedItemIndex = 0;
+            int checkedCount = 0;
             //Item 갯수
-            int item = 0;
+            int checkBoxCount = 0;
 
             //모든 ListBoxItem에 대한 처리
             foreach (object obj in ui_lbxList.Items)
@@ -494,10 +494,10 @@ namespace Kies.Plugin.ReadersHub.View.Member
                     {
                         if (chk.IsChecked == true)
                         {
-                            selectedItemIndex++;
-                            item++;
+                            checkedCount++;
+                            checkBoxCount++;
                             // continue skips the visible-checkbox count below, so each checked
-                            // item adds to item only once.
+                            // item adds to checkBoxCount only once.
                             continue;
                         }
                     }
@@ -527,20 +527,20 @@ namespace Kies.Plugin.ReadersHub.View.Member
 
                     if (chk != null && chk.Visibility == System.Windows.Visibility.Visible)
                     {
-                        item++;
+                        checkBoxCount++;
                     }
                 }
             }
 
             // event 진행되기에
             // 모든 Item checked가 true인지를 만들어내야한다
-            if (selectedItemIndex == 0)
+            if (checkedCount == 0)
             {
                 // With nothing checked, both buttons are disabled and the all-select box is
                 // cleared.
                 InitializeUIElement();
             }
-            else if (selectedItemIndex == item)
+            else if (checkedCount == checkBoxCount)
             {
                 //연동으로 단일 Item의 CheckBox Checked Event 처리로 들어가는 것을 방지
                 isIndividual = true;
@@ -561,7 +561,7 @@ namespace Kies.Plugin.ReadersHub.View.Member
 
             //1개만 선택된 상태이면
             //혼자 선물하기는 불가능하므로
-            if (selectedItemIndex == 1)
+            if (checkedCount == 1)
             {
                 // This handler never enables the action buttons. It only disables purchase when a
                 // single item is checked.
@@ -569,10 +569,10 @@ namespace Kies.Plugin.ReadersHub.View.Member
             }
 
             //체크된 Item의 갯수
-            Tag = selectedItemIndex;
+            Tag = checkedCount;
 
             // Holds the number of items with a visible checkbox, checked or not.
-            ui_btnPurchaseMode.Tag = item;
+            ui_btnPurchaseMode.Tag = checkBoxCount;
         }
 
         #region [Etc Method]
@@ -748,13 +748,13 @@ namespace Kies.Plugin.ReadersHub.View.Member
         {
             // Resets the scroll position to the top-left once loading completes. Nothing happens
             // if no HoldBackScrollViewer is found.
-            Pado.UI.HoldBackScrollViewer lbxScroll = VisualTreeSearch.FindByParentType(this, typeof(Pado.UI.HoldBackScrollViewer))
+            Pado.UI.HoldBackScrollViewer scrollViewer = VisualTreeSearch.FindByParentType(this, typeof(Pado.UI.HoldBackScrollViewer))
                                                    as Pado.UI.HoldBackScrollViewer;
 
-            if (lbxScroll != null)
+            if (scrollViewer != null)
             {
-                lbxScroll.ScrollToTop();
-                lbxScroll.ScrollToLeftEnd();
+                scrollViewer.ScrollToTop();
+                scrollViewer.ScrollToLeftEnd();
             }
         }
 
