@@ -85,16 +85,16 @@ namespace Kies.Plugin.ReadersHub.View.Controls
         {
             if (this.Command != null)
             {
-                var routeded_command = this.Command as RoutedCommand;
+                var routed_command = this.Command as RoutedCommand;
                 // CommandParameter is overwritten with the chosen item, so after a choice it holds
                 // the last category picked.
                 CommandParameter = param;
 
                 // Routed commands need a target to route from, so they run against CommandTarget.
                 // Other commands run directly.
-                if (routeded_command != null)
+                if (routed_command != null)
                 {
-                    routeded_command.Execute(CommandParameter, CommandTarget);
+                    routed_command.Execute(CommandParameter, CommandTarget);
                 }
                 else
                 {

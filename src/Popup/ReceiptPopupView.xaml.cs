@@ -32,7 +32,7 @@ namespace Kies.Plugin.ReadersHub.View.Popup
                     newPrintArea.VerticalAlignment = VerticalAlignment.Top;
                     // Puts 40 device-independent units above the receipt: at 1/96 inch each, that
                     // is about 0.42 inch.
-                    newPrintArea.Margin = new Thickness(0, (40), 0, 0);
+                    newPrintArea.Margin = new Thickness(0, 40, 0, 0);
 
                     // Paints the receipt through a VisualBrush onto a new grid, so the on-screen
                     // ui_printArea is not moved or re-laid out to print it.

@@ -2,7 +2,6 @@ using System.CodeDom.Compiler;
 using System.Configuration;
 using System.Resources;
 using System.Runtime.CompilerServices;
-using Kies.Plugin.ReadersHub.View.Properties;
 namespace Kies.Plugin.ReadersHub.View.Properties
 {
     [GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "9.0.0.0"), CompilerGenerated]
